@@ -54,6 +54,7 @@ namespace CalendarInlineEventCustom
 		public static void Main(string[] taps)
 		{
 			var calendar = Start().MainPage.FindByName<SfCalendar>("calendar");
+			Label[] Rows() => ((ListView)calendar.Content).TemplatedItems.Select(cell => (Label)((ViewCell)cell).View).ToArray();
 			foreach (var tap in taps)
 			{
 				if (DateTime.TryParseExact(tap, "yyyy-MM-dd", CultureInfo.InvariantCulture, DateTimeStyles.None, out var day))
@@ -62,14 +63,13 @@ namespace CalendarInlineEventCustom
 				}
 				else
 				{
-					var label = (Label)((ViewCell)((ListView)calendar.Content).TemplatedItems[int.Parse(tap) - 1]).View;
+					var label = Rows()[int.Parse(tap) - 1];
 					foreach (var recognizer in label.GestureRecognizers.OfType<TapGestureRecognizer>())
 					{
 						recognizer.SendTapped(label);
 					}
 				}
-				var rows = ((ListView)calendar.Content).TemplatedItems.Select(cell => ((Label)((ViewCell)cell).View).Text);
-				Console.WriteLine($"{tap}: {string.Join(", ", rows)}");
+				Console.WriteLine($"{tap}: {string.Join(", ", Rows().Select(label => label.Text))}");
 			}
 		}
 	}
