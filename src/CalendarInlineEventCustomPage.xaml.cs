@@ -80,8 +80,8 @@ namespace CalendarInlineEventCustom
     }
     public class ViewModel
     {
-        private string Sub;
-        private Color SubColorInline;
+        private string subject;
+        private Color colorInline;
 
 
         public ViewModel(string _subject, Color _colorInline)
@@ -96,13 +96,13 @@ namespace CalendarInlineEventCustom
         }
         public string Subject
         {
-            get { return Sub; }
-            set { Sub = value; }
+            get { return subject; }
+            set { subject = value; }
         }
         public Color ColorInline
         {
-            get { return SubColorInline; }
-            set { SubColorInline = value; }
+            get { return colorInline; }
+            set { colorInline = value; }
         }
 
 
