@@ -27,7 +27,7 @@ namespace CalendarInlineEventCustom
                 list.BindingContext = viewModel;
                
 
-                var template1 = new DataTemplate(() =>
+                var template = new DataTemplate(() =>
                 {
                     var cell = new ViewCell();
                     var Subject= new Label();
@@ -58,7 +58,7 @@ namespace CalendarInlineEventCustom
                     viewModelinline.Add(new ViewModel(viewModel.Subject, viewModel.ColorInline));
                 }
                 list.ItemsSource = viewModelinline;
-                list.ItemTemplate = template1;
+                list.ItemTemplate = template;
                 args.View = list;
 
             };
